@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class UiTextureEffect : MonoBehaviour {
+
+	public UITexture effectTexture;
+
+	Rect temp;
+
+	public float speed;
+
+
+	// Use this for initialization
+	void Start () 
+	{
+		temp = new Rect (0, 0, effectTexture.uvRect.width, effectTexture.uvRect.height);
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+
+		// The offset grows without bound; speed is in UV units per second, so 0.5 scrolls one
+		// texture height every 2 seconds.
+		temp.y = temp.y + Time.deltaTime * speed;
+		effectTexture.uvRect = temp;	
+	
+	}
+}
