@@ -20,6 +20,7 @@ public class TraffikTasarim : MonoBehaviour
 
 	// Use this for initialization
 	void Start () {
+		ArabaVerileriniAl ();
         
 	
 	}
