@@ -10,6 +10,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 Application.persistentDataPath = Path.Combine(Directory.GetCurrentDirectory(), "data");
+Console.WriteLine("Audience Network SDK " + AudienceNetwork.SdkVersion.Build);
 Scenes.Register();
 Application.LoadLevel(0);
 Host.Frame();
@@ -26,7 +27,7 @@ public static class Host
 	public static void Run(string line)
 	{
 		var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		if (w.Length == 0) return;
+		if (w.Length == 0 || w[0].StartsWith("#")) return;
 		Console.WriteLine("> " + line);
 		float x = 0, y = 0, z = 0;
 		GameObject g;
@@ -130,6 +131,7 @@ public static class Host
 	{
 		null => "null",
 		string s => "\"" + s + "\"",
+		Texture t => t.GetType().Name + " " + t.width + "x" + t.height,
 		Material m => m.name + " " + Format(m.color) + " _ReflectColor " + Format(m.GetColor("_ReflectColor")),
 		IFormattable f => f.ToString(null, CultureInfo.InvariantCulture),
 		IEnumerable list => "[" + string.Join(", ", list.Cast<object>().Select(Format)) + "]",
