@@ -1,6 +1,7 @@
 // Each test starts the game afresh on the stand-in engine, with PlayerPrefs in a temporary folder
 // and the printed lines caught. The engine's state is global, so tests run one at a time.
 using System;
+using System.Globalization;
 using System.IO;
 using AudienceNetwork;
 using UnityEngine;
@@ -23,6 +24,7 @@ public abstract class GameTest : IDisposable
 		carSelection.carIndex = 0;
 		UnityEngine.Random.InitState(1);
 		Scenes.Register();
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Console.SetOut(output);
 	}
 
@@ -32,12 +34,13 @@ public abstract class GameTest : IDisposable
 		if (Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
 	}
 
-	// Boot, then the menu, built but not yet started.
-	protected static void Boot()
+	// Boot, then the menu, built and, unless asked otherwise, started.
+	protected static void Boot(bool started = true)
 	{
 		Application.LoadLevel(0);
 		Host.Frame();
 		Host.Frame();
+		if (started) Host.Frame();
 	}
 
 	protected static void Race()
@@ -47,7 +50,11 @@ public abstract class GameTest : IDisposable
 		Host.Frame();
 	}
 
-	protected static void Wait(float seconds) => Host.Run("wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture));
+	protected static void Run(string command) => Host.Run(command);
+
+	protected static void Wait(float seconds) => Run("wait " + seconds.ToString(CultureInfo.InvariantCulture));
+
+	protected static int Pref(string key) => PlayerPrefs.GetInt(key, 0);
 
 	protected static GameObject Obj(string name) => GameObject.Find(name) ?? Scenes.named[name];
 

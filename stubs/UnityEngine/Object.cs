@@ -200,7 +200,7 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
 		internal object waitFor;
-		internal float resumeAt;
+		internal double resumeAt;
 		internal int steppedInFrame;
 		internal bool stopped;
 	}
