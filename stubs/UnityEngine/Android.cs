@@ -10,7 +10,7 @@ namespace UnityEngine
 	public class AndroidJavaObject
 	{
 		readonly string description;
-		public readonly List<(string method, object[] args)> calls = new List<(string, object[])>();
+		readonly List<(string method, object[] args)> calls = new List<(string, object[])>();
 
 		public AndroidJavaObject(string className, params object[] args) => description = className;
 
@@ -54,9 +54,7 @@ namespace UnityEngine
 
 	public class AndroidJavaProxy
 	{
-		public readonly string javaInterface;
-
-		public AndroidJavaProxy(string javaInterface) => this.javaInterface = javaInterface;
+		public AndroidJavaProxy(string javaInterface) { }
 
 		// Java calls back: the proxy's method of that name runs, private ones too.
 		public virtual AndroidJavaObject Invoke(string methodName, object[] args)

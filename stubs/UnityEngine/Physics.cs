@@ -12,11 +12,10 @@ namespace UnityEngine
 
 	public sealed class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
 
-		internal Vector3 Min => transform.position + center - size * 0.5f;
-		internal Vector3 Max => transform.position + center + size * 0.5f;
+		internal Vector3 Min => transform.position - size * 0.5f;
+		internal Vector3 Max => transform.position + size * 0.5f;
 	}
 
 	public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
