@@ -34,11 +34,10 @@ namespace AudienceNetwork
 			else InterstitialAdDidFailWithError?.Invoke("No fill");
 		}
 
-		public bool Show()
+		public void Show()
 		{
 			Console.WriteLine("Audience Network shows interstitial " + placementId);
 			InterstitialAdWillLogImpression?.Invoke();
-			return true;
 		}
 
 		public void Dispose() { }
