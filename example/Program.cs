@@ -12,9 +12,7 @@ using UnityEngine.UI;
 Application.persistentDataPath = Path.Combine(Directory.GetCurrentDirectory(), "data");
 Console.WriteLine("Audience Network SDK " + AudienceNetwork.SdkVersion.Build);
 Scenes.Register();
-Application.LoadLevel(0);
-Host.Frame();
-Host.Frame();
+Host.Start();
 for (string line; (line = Console.ReadLine()) != null;)
 	Host.Run(line);
 
@@ -23,6 +21,16 @@ public static class Host
 	const float frameTime = 1f / 60f;
 
 	public static void Frame() => Engine.Frame(frameTime);
+
+	// Boot, then the menu: asked for in the first frame, built at the end of the second and
+	// started in the third, so that the first typed line acts on the started menu.
+	public static void Start()
+	{
+		Application.LoadLevel(0);
+		Frame();
+		Frame();
+		Frame();
+	}
 
 	public static void Run(string line)
 	{

@@ -68,7 +68,7 @@ public static class Scenes
 		menu.maxBrake = 2;
 		menu.FreeAppCarIndex = 2;
 		for (int i = 1; i <= 5; i++)
-			Set(menu, "link" + i, "https://example.org/racing-league/share" + i);
+			Set(menu, "link" + i, "https://example.org/share" + i);
 		Fill(menu);
 		menu.loadingLevelObj.AddComponent<TweenScale>();
 		Popup(menu, menu.buyPopUp, "");

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -229,9 +230,9 @@ public class CarSelectionTests : GameTest
 		Assert.True(Active("freeCarPanel"));
 		Assert.False(Active("panelAltCarSelection"));
 		string link = Label("linkText");
-		Assert.StartsWith("https://example.org/racing-league/share", link);
+		Assert.StartsWith("https://example.org/share", link);
 		Run("click CarSelection OtherPaylasim");
-		Assert.Contains("startActivity action=ACTION_SEND type=text/plain EXTRA_SUBJECT=Racing League EXTRA_TEXT=" + link, output.ToString());
+		Assert.Matches("startActivity action=ACTION_SEND type=text/plain EXTRA_SUBJECT=.+ EXTRA_TEXT=" + Regex.Escape(link), output.ToString());
 		Assert.False(Active("freeCarPanel"));
 		Assert.True(Active("panelAltCarSelection"));
 

@@ -37,10 +37,14 @@ public abstract class GameTest : IDisposable
 	// Boot, then the menu, built and, unless asked otherwise, started.
 	protected static void Boot(bool started = true)
 	{
+		if (started)
+		{
+			Host.Start();
+			return;
+		}
 		Application.LoadLevel(0);
 		Host.Frame();
 		Host.Frame();
-		if (started) Host.Frame();
 	}
 
 	protected static void Race()
