@@ -118,8 +118,9 @@ public class UnityReklam : MonoBehaviour {
 			
 			Advertisement.Show ("rewardedVideoZone",new ShowOptions { resultCallback = result => {
 
-				// Adds 10000 coins whenever the callback fires.
-				TotalCoins.staticInstance.AddCoins(10000);
+				// Adds 10000 coins only for a video watched to the end.
+				if (result == ShowResult.Finished)
+					TotalCoins.staticInstance.AddCoins(10000);
 				bekleme = 10f;
 
 			}});

@@ -151,6 +151,10 @@ public class AdTests : GameTest
 		Run("click UnityReklam VideoReklamiGosterMoney");
 		Assert.Equal(10000, TotalCoins.staticInstance.totalCoins);
 		Assert.Equal("10000", Label("paraText"));
+
+		Advertisement.result = ShowResult.Skipped;
+		Run("click UnityReklam VideoReklamiGosterMoney");
+		Assert.Equal(10000, TotalCoins.staticInstance.totalCoins);
 	}
 
 	[Fact]

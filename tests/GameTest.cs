@@ -20,6 +20,7 @@ public abstract class GameTest : IDisposable
 		Engine.Reset();
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "racing-tests", Guid.NewGuid().ToString("N"));
 		Advertisement.fill = true;
+		Advertisement.result = ShowResult.Finished;
 		AdFill.available = true;
 		carSelection.carIndex = 0;
 		UnityEngine.Random.InitState(1);

@@ -1,5 +1,5 @@
 // Stand-in for Unity Ads, an ad service that cannot be reached here: a video shown is printed and
-// reported finished.
+// reported finished, or as a test sets.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -18,6 +18,9 @@ namespace UnityEngine.Advertisements
 		// Stand-in only: false makes no ad ready, as when the service has none to fill.
 		public static bool fill = true;
 
+		// Stand-in only: what a shown video reports, as when the player skips it.
+		public static ShowResult result = ShowResult.Finished;
+
 		public static bool isSupported => true;
 
 		public static void Initialize(string gameId, bool testMode) => initialized = true;
@@ -28,7 +31,7 @@ namespace UnityEngine.Advertisements
 		public static void Show(string placementId, ShowOptions options)
 		{
 			Console.WriteLine("Unity Ads shows " + (placementId ?? "the default placement"));
-			options.resultCallback?.Invoke(ShowResult.Finished);
+			options.resultCallback?.Invoke(result);
 		}
 	}
 }
