@@ -597,8 +597,8 @@ public class carSelection : MonoBehaviour {
         }
 		if (buyButtonGoster)
 		{
-			// Only these indexes can be unlocked by video. Cars 0 and 2 and higher indexes skip
-			// this block.
+			// Only these indexes can be unlocked by video. For cars 0 and 2 the video button and
+			// its count are hidden.
 			if (carIndex == 1 || carIndex == 3 || carIndex == 4 || carIndex == 5 || carIndex == 6 || carIndex == 7 || carIndex == 8 || carIndex == 9 || carIndex == 10 || carIndex == 11 || carIndex == 12 || carIndex == 13 || carIndex == 14)
 			{
 				videoCarButonGo.SetActive(true);
@@ -726,18 +726,23 @@ public class carSelection : MonoBehaviour {
 						break;
 				}
 			}
+			else
+			{
+				videoCarButonGo.SetActive(false);
+				kalanVideoText.text = string.Empty;
+			}
 
 		}
 		// This runs after the video block, so for the app-install car it overrides those button
-		// states. It hides the video and pay buttons and shows download only while the car is
-		// still locked.
+		// states. It hides the video and pay buttons and shows buy and download only while the
+		// car is still locked and the paint panel is closed.
 		if (carIndex == FreeAppCarIndex)
 		{
 			richPayButton.SetActive(false);
 			if (PlayerPrefs.GetInt("iscar" + carIndex + "Purchased", 0) == 0)
 			{
-				buyButton.SetActive(true);
-				downloadAppCarButon.SetActive(true);
+				buyButton.SetActive(buyButtonGoster);
+				downloadAppCarButon.SetActive(buyButtonGoster);
 				videoCarButonGo.SetActive(false);
 				payButton.SetActive(false);
 			}

@@ -128,7 +128,7 @@ public class RaceTests : GameTest
 		Assert.Equal(0x89504E47u, BinaryPrimitives.ReadUInt32BigEndian(png));
 		Assert.Equal(Screen.width, BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(16)));
 		Assert.Equal(Screen.height, BinaryPrimitives.ReadInt32BigEndian(png.AsSpan(20)));
-		Assert.Contains("startActivity action=ACTION_SEND type=image/jpeg EXTRA_STREAM=android.net.Uri.parse(file://" + file + ")", output.ToString());
+		Assert.Contains("startActivity action=ACTION_SEND type=image/png EXTRA_STREAM=android.net.Uri.parse(file://" + file + ")", output.ToString());
 
 		Run("click ShareImageCanvas ButtonShare");
 		Assert.False(Obj("menuBanner").activeSelf);

@@ -24,7 +24,7 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public override string ToString() => name + " (" + GetType().Name + ")";
 
-		// Takes effect at the end of the frame; the game destroys whole objects only.
+		// Takes effect at the end of the frame; the game destroys whole objects and textures.
 		public static void Destroy(Object obj) => Engine.toDestroy.Add(obj);
 
 		public static void DontDestroyOnLoad(Object target)
