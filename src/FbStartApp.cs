@@ -51,6 +51,11 @@ public class FbStartApp : MonoBehaviour
         {
             Debug.Log("Interstitial ad clicked.");
         };
+        // Once closed, the shown ad is released; the field already holds the next one.
+        interstitialAd.InterstitialAdDidClose = delegate ()
+        {
+            interstitialAd.Dispose();
+        };
         // Initiate the request to load the ad.
         this.interstitialAd.LoadAd();
     }

@@ -22,6 +22,7 @@ namespace AudienceNetwork
 		public Action<string> InterstitialAdDidFailWithError;
 		public Action InterstitialAdWillLogImpression;
 		public Action InterstitialAdDidClick;
+		public Action InterstitialAdDidClose;
 
 		public InterstitialAd(string placementId) => this.placementId = placementId;
 
@@ -38,6 +39,8 @@ namespace AudienceNetwork
 		{
 			Console.WriteLine("Audience Network shows interstitial " + placementId);
 			InterstitialAdWillLogImpression?.Invoke();
+			// Nothing stays on a console screen: the ad closes at once.
+			InterstitialAdDidClose?.Invoke();
 		}
 
 		public void Dispose() { }
