@@ -13,9 +13,9 @@ namespace UnityStandardAssets.ImageEffects
 
         private void Update()
         {
-            Transform transform = this.m_camera.transform;
+            Transform cameraTransform = this.m_camera.transform;
             RaycastHit hitInfo;
-            if (Physics.Raycast(transform.position, transform.forward, out hitInfo))
+            if (Physics.Raycast(cameraTransform.position, cameraTransform.forward, out hitInfo))
             {
                 // No hit leaves the focus unchanged. With m_focusDelay 2 at 60 fps, each frame
                 // closes about 3% of the gap to the hit distance.
