@@ -4,7 +4,7 @@ public class UiTextureEffect : MonoBehaviour {
 
 	public UITexture effectTexture;
 
-	Rect temp;
+	Rect scrolledRect;
 
 	public float speed;
 
@@ -12,7 +12,7 @@ public class UiTextureEffect : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		temp = new Rect (0, 0, effectTexture.uvRect.width, effectTexture.uvRect.height);
+		scrolledRect = new Rect (0, 0, effectTexture.uvRect.width, effectTexture.uvRect.height);
 	}
 	
 	// Update is called once per frame
@@ -21,8 +21,8 @@ public class UiTextureEffect : MonoBehaviour {
 
 		// The offset grows without bound; speed is in UV units per second, so 0.5 scrolls one
 		// texture height every 2 seconds.
-		temp.y = temp.y + Time.deltaTime * speed;
-		effectTexture.uvRect = temp;	
+		scrolledRect.y = scrolledRect.y + Time.deltaTime * speed;
+		effectTexture.uvRect = scrolledRect;	
 	
 	}
 }
