@@ -11,16 +11,16 @@ public class BitisCizgisi : MonoBehaviour
     void Start()
     {
     }
-    void OnTriggerEnter(Collider collisionInfo)
+    void OnTriggerEnter(Collider other)
     {
         if (!yarisBitti)
         {
-            if (collisionInfo.tag == "Player")
+            if (other.tag == "Player")
             {
                 playerCarControl.Instance.multiKazandi = true;
                 yarisBitti = true;
             }
-            else if (collisionInfo.tag == "Rakip")
+            else if (other.tag == "Rakip")
             {
                 playerCarControl.Instance.kaybettiMi = true;
                 yarisBitti = true;
