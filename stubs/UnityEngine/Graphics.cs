@@ -11,7 +11,7 @@ namespace UnityEngine
 {
 	public sealed class Camera : Behaviour { }
 
-	public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+	public enum RenderMode { ScreenSpaceOverlay, WorldSpace }
 
 	public sealed class Canvas : Behaviour
 	{
